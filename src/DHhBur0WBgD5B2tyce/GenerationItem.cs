@@ -1,0 +1,6 @@
+namespace DHhBur0WBgD5B2tyce
+{
+	internal class GenerationItem
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace WGgATBm9V259KDy9BD
+{
+	internal class ExtensionDataModel
+	{
+	}
+}

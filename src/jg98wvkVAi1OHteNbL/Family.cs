@@ -1,0 +1,6 @@
+namespace jg98wvkVAi1OHteNbL
+{
+	internal class Family
+	{
+	}
+}
