@@ -7,7 +7,6 @@ using App.Families;
 using App.Generation;
 using App.Serialization;
 using App.Settings;
-using DHhBur0WBgD5B2tyce;
 using REX.Common;
 using REX.ContentGenerator.Families;
 using REX.DContentGeneratorLT.Resources.Strings;

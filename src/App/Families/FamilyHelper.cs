@@ -6,7 +6,7 @@ using REX.ContentGenerator.Geometry;
 using REX.ContentGenerator.Families;
 using REX.ContentGenerator;
 
-using DHhBur0WBgD5B2tyce;
+using App.Generation;
 using REX.Common;
 
 namespace App.Families

@@ -17,7 +17,7 @@ namespace App.Generation
 			return new System.Collections.Generic.List<string>();
 		}
 
-		public abstract void Generate(System.Collections.Generic.List<DHhBur0WBgD5B2tyce.GenerationItem> items, REX.ContentGenerator.Families.ECategoryType category);
+		public abstract void Generate(System.Collections.Generic.List<GenerationItem> items, REX.ContentGenerator.Families.ECategoryType category);
 
 		public virtual void Close()
 		{

@@ -2,7 +2,7 @@ using REX.ContentGenerator.Geometry;
 using REX.ContentGenerator.Families;
 
 using System.Drawing;
-using DHhBur0WBgD5B2tyce;
+using App.Generation;
 using REX.Common;
 
 namespace App.Rendering

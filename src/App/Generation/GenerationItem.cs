@@ -1,4 +1,4 @@
-namespace DHhBur0WBgD5B2tyce
+namespace App.Generation
 {
 	internal class GenerationItem
 	{
