@@ -1,7 +1,6 @@
 using System.Threading;
 using App.Serialization;
 using App.Settings;
-using WGgATBm9V259KDy9BD;
 using WqjIjohbV6vC7cUCmy;
 
 namespace u1GPKBGgg6swHMW61U

@@ -25,11 +25,11 @@ namespace App.Serialization
 		/// <summary>
 		/// Stores the reference as given; the model is not copied.
 		/// </summary>
-		public void SetExtensionData(WGgATBm9V259KDy9BD.ExtensionDataModel data)
+		public void SetExtensionData(ExtensionDataModel data)
 		{
 			extensionData = data;
 		}
 
-		private WGgATBm9V259KDy9BD.ExtensionDataModel extensionData;
+		private ExtensionDataModel extensionData;
 	}
 }

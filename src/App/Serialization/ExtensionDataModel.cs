@@ -1,4 +1,4 @@
-namespace WGgATBm9V259KDy9BD
+namespace App.Serialization
 {
 	internal class ExtensionDataModel
 	{
