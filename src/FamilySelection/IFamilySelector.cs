@@ -11,9 +11,9 @@ namespace FamilySelection
 		/// <summary>
 		/// Returns the user's selected families.
 		/// </summary>
-		List<jg98wvkVAi1OHteNbL.Family> GetSelectedFamilies();
+		List<App.Families.Family> GetSelectedFamilies();
 
-		jg98wvkVAi1OHteNbL.Family GetSelectedFamily();
+		App.Families.Family GetSelectedFamily();
 
 		ECategoryType Category
 		{

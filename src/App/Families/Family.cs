@@ -1,4 +1,4 @@
-namespace jg98wvkVAi1OHteNbL
+namespace App.Families
 {
 	internal class Family
 	{
