@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml;
+using App;
 using App.Families;
 using App.Generation;
 using App.Serialization;
@@ -10,7 +11,6 @@ using App.Settings;
 using REX.Common;
 using REX.ContentGenerator.Families;
 using REX.DContentGeneratorLT.Resources.Strings;
-using u1GPKBGgg6swHMW61U;
 using Xunit;
 
 namespace Tests

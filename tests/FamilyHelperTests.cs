@@ -13,7 +13,7 @@ namespace Tests
 	{
 		public FamilyHelperTests()
 		{
-			new u1GPKBGgg6swHMW61U.FamilyExtension();
+			new App.FamilyExtension();
 		}
 
 		[Fact]

@@ -24,7 +24,7 @@ namespace Tests
 
 		public LocalizationTests()
 		{
-			new u1GPKBGgg6swHMW61U.FamilyExtension();
+			new App.FamilyExtension();
 			this.saved = this.fields.Select(field => field.GetValue(null)).ToArray();
 		}
 

@@ -15,9 +15,9 @@ namespace App.Settings
 		/// <summary>
 		/// Throws InvalidCastException if the owning extension is not a FamilyExtension.
 		/// </summary>
-		internal u1GPKBGgg6swHMW61U.FamilyExtension GetExtension()
+		internal App.FamilyExtension GetExtension()
 		{
-			return (u1GPKBGgg6swHMW61U.FamilyExtension)this.ThisExtension;
+			return (App.FamilyExtension)this.ThisExtension;
 		}
 
 		public override bool OnParse(XmlNode node)

@@ -3,7 +3,7 @@ using App.Serialization;
 using App.Settings;
 using WqjIjohbV6vC7cUCmy;
 
-namespace u1GPKBGgg6swHMW61U
+namespace App
 {
 	/// <summary>
 	/// The extension that the host creates: it loads the texts for the thread's UI culture and
