@@ -3,8 +3,8 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using App.Localization;
 using Autodesk.Common.AResourcesControl;
-using WqjIjohbV6vC7cUCmy;
 using Xunit;
 
 namespace Tests

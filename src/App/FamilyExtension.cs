@@ -1,7 +1,7 @@
 using System.Threading;
+using App.Localization;
 using App.Serialization;
 using App.Settings;
-using WqjIjohbV6vC7cUCmy;
 
 namespace App
 {

@@ -1,4 +1,4 @@
-using WqjIjohbV6vC7cUCmy;
+using App.Localization;
 
 namespace REX.DContentGeneratorLT.Resources.Strings
 {

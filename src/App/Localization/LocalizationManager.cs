@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Globalization;
 using System.Threading;
 
-namespace WqjIjohbV6vC7cUCmy
+namespace App.Localization
 {
 	/// <summary>
 	/// Process-wide cache holding a single culture manager. Loading by LCID or by name replaces the
