@@ -160,7 +160,7 @@ namespace App.Localization
 		}
 
 		[DllImport("kernel32.dll", EntryPoint = "GetSystemDefaultLCID")]
-		private static extern   IntPtr GetSystemDefaultLcid();
+		private static extern IntPtr GetSystemDefaultLcid();
 
 		private static Assembly resourceAssembly;
 
