@@ -76,7 +76,7 @@ namespace App.Families
 			{
 				return false;
 			}
-			if (first.Description as REXDBDescription != null && second.Description as REXDBDescription != null && !string.IsNullOrEmpty(((REXDBDescription)first.Description).DBName) && !string.IsNullOrEmpty(((REXDBDescription)second.Description).DBName))
+			if (first.Description is REXDBDescription && second.Description is REXDBDescription && !string.IsNullOrEmpty(((REXDBDescription)first.Description).DBName) && !string.IsNullOrEmpty(((REXDBDescription)second.Description).DBName))
 			{
 				if (((REXDBDescription)first.Description).DBName.ToLower() != ((REXDBDescription)second.Description).DBName.ToLower())
 				{
